@@ -22,27 +22,25 @@ namespace CN2App.Tests
 		{
 			Environment.SetEnvironmentVariable("TUSBS03CN2_STUB_HZ", hz);
 			var form = new Form1();
-			var queue = new Queue<Action<Form1>>(steps);
-			queue.Enqueue(f => { });
-			ExceptionDispatchInfo failure = null;
-			Action<Form1> next = f =>
+			Action<Form1> chooseId = f =>
 			{
 				var dialog = Application.OpenForms.OfType<IDSelectForm>().Single();
 				dialog.Sel_ID.SelectedIndex = id;
 				dialog.OK_Btn.PerformClick();
 			};
+			var queue = new Queue<Action<Form1>>(steps.Prepend(chooseId));
+			ExceptionDispatchInfo failure = null;
 			using (var timer = new Timer { Interval = 200 })
 			{
 				timer.Tick += (s, e) =>
 				{
 					// Done or failed: close the topmost window, a tick each, until Form1 is closed.
-					if (next == null || failure != null)
+					if (queue.Count == 0 || failure != null)
 					{
 						Application.OpenForms.Cast<Form>().Last().Close();
 						return;
 					}
-					var step = next;
-					next = queue.Count > 0 ? queue.Dequeue() : null;
+					var step = queue.Dequeue();
 					form.BeginInvoke((Action)(() =>
 					{
 						try
