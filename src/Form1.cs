@@ -218,10 +218,10 @@ namespace CN2App
 
 			if ((ret = Tusbs03cn2.Tusbs03cn2_Counter_Read(DevId, ch, out CountNum, out status)) != 0)
 			{
-				MessageBox.Show(Tusbs03cn2.GetErrMessage(ret));
-				// Only Form1_Load enables the timer, so after a read error polling stays stopped
-				// instead of showing a message on every tick.
+				// Only Form1_Load enables the timer, so after a read error polling stays stopped,
+				// also while the message is shown, instead of showing a message on every tick.
 				Timer1.Enabled = false;
+				MessageBox.Show(Tusbs03cn2.GetErrMessage(ret));
 				return;
 			}
 

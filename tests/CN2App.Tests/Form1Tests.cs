@@ -145,7 +145,13 @@ namespace CN2App.Tests
 					Assert.False(f.Sel_Clock_0.Enabled || f.Sel_Divide_0.Enabled);
 					f.Sel_GateTime_0.SelectedIndex = 2;
 				},
-				f => Assert.Equal("1.234567 MHz / 810.000591 ns", Readings(f)[0]));
+				f => Assert.Equal("1.234567 MHz / 810.000591 ns", Readings(f)[0]),
+				f => Tusbs03cn2.Tusbs03cn2_Device_Close(0), // the device goes away: reads fail
+				f =>
+				{
+					Assert.False(f.Timer1.Enabled); // stopped already while the message shows
+					Assert.Equal(Tusbs03cn2.GetErrMessage(7), AnswerMessageBox());
+				});
 		}
 
 		[Fact]
