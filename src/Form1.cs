@@ -6,8 +6,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-#pragma warning disable 0219
-
 namespace CN2App
 {
 	/// <summary>
@@ -453,10 +451,7 @@ namespace CN2App
 		private void CountDispFreq(byte ch, int CountNum)
 		{
 			double data;
-			int i;
 			double period;
-
-			i = CountNum.ToString("d").Length;
 
 			// Frequency in Hz is the count scaled by the gate time. Gate index 0..3 maps to a
 			// factor of 10^2..10^-1. Example: 12345 counts at index 0 give 1,234,500 Hz.
@@ -501,10 +496,8 @@ namespace CN2App
 		private void CountDispPeriod(byte ch, int CountNum)
 		{
 			double data;
-			int i;
 			double freq;
 
-			i = CountNum.ToString("d").Length;
 			// Period in seconds is the count times the clock tick, made smaller by the divider,
 			// with exponent -7 + clock index - divider index. Example: 5000 counts with clock
 			// index 1 and divider index 0 give 5000 × 10^-6 = 5 ms.
