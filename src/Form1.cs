@@ -311,7 +311,7 @@ namespace CN2App
 						}
 						else
 						{
-							ArryDisp1[ch].Text = (data).ToString("F1");
+							ArryDisp1[ch].Text = data.ToString("F1");
 							ArryDisp1Unit[ch].Text = "Hz";
 						}
 
@@ -466,7 +466,7 @@ namespace CN2App
 				return;
 			}
 
-			period = 1.0d / (double)data;
+			period = 1.0d / data;
 			// The reciprocal is shown with six decimals in the largest unit that keeps it at least
 			// 1.
 			if (period >= 1.0d)
@@ -512,7 +512,7 @@ namespace CN2App
 				return;
 			}
 
-			freq = 1.0d / (double)(data);
+			freq = 1.0d / data;
 			if (freq >= Math.Pow(10.0d, 6.0d))
 			{
 				ArryDisp2[ch].Text = (freq / Math.Pow(10.0d, 6.0d)).ToString("F6");
@@ -543,9 +543,9 @@ namespace CN2App
 				withBlock = DateTime.Now;
 				// The log keeps the displayed text with its unit, so a channel with no input is
 				// logged as an empty string.
-				CountLog[0, LogNum] = (ArryDisp1[0].Text + ArryDisp1Unit[0].Text);
-				CountLog[1, LogNum] = (ArryDisp1[1].Text + ArryDisp1Unit[1].Text);
-				CountLog[2, LogNum] = (ArryDisp1[2].Text + ArryDisp1Unit[2].Text);
+				CountLog[0, LogNum] = ArryDisp1[0].Text + ArryDisp1Unit[0].Text;
+				CountLog[1, LogNum] = ArryDisp1[1].Text + ArryDisp1Unit[1].Text;
+				CountLog[2, LogNum] = ArryDisp1[2].Text + ArryDisp1Unit[2].Text;
 				lvitem = new string[] { DTimeLog[LogNum].ToString("T"), CountLog[0, LogNum], CountLog[1, LogNum], CountLog[2, LogNum] };
 				ListView1.Items.Add(new ListViewItem(lvitem));
 				// LogNum equals the new item's index because Erase_Btn_Click clears the list and
@@ -584,7 +584,7 @@ namespace CN2App
 					{
 						// Overwrites the file. The text uses the system ANSI code page, which also
 						// encodes the μ in the units.
-						using (var sw = new System.IO.StreamWriter(saveFileDialog1.FileName, false, System.Text.Encoding.Default))
+						using (var sw = new StreamWriter(saveFileDialog1.FileName, false, Encoding.Default))
 						{
 							for (int i = 0, loopTo = LogNum - 1; i <= loopTo; i++)
 							{
