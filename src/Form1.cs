@@ -539,8 +539,7 @@ namespace CN2App
 			// 500 matches the size of DTimeLog and CountLog. Further clicks are ignored.
 			if (LogNum < 500)
 			{
-				ref DateTime withBlock = ref DTimeLog[LogNum];
-				withBlock = DateTime.Now;
+				DTimeLog[LogNum] = DateTime.Now;
 				// The log keeps the displayed text with its unit, so a channel with no input is
 				// logged as an empty string.
 				CountLog[0, LogNum] = ArryDisp1[0].Text + ArryDisp1Unit[0].Text;
@@ -586,7 +585,7 @@ namespace CN2App
 						// encodes the μ in the units.
 						using (var sw = new StreamWriter(saveFileDialog1.FileName, false, Encoding.Default))
 						{
-							for (int i = 0, loopTo = LogNum - 1; i <= loopTo; i++)
+							for (int i = 0; i < LogNum; i++)
 							{
 								// The default DateTime string gives date and time in the current
 								// culture, unlike the time-only list column.
